@@ -1,0 +1,12 @@
+namespace AdColony
+{
+	/// <summary>
+	/// Gender sent as ad targeting metadata.
+	/// </summary>
+	public enum AdMetadataGenderType
+	{
+		Unknown,
+		Male,
+		Female
+	}
+}

@@ -1,0 +1,12 @@
+namespace AdColony
+{
+	/// <summary>
+	/// Orientations allowed for showing an ad.
+	/// </summary>
+	public enum AdOrientationType
+	{
+		AdColonyOrientationPortrait,
+		AdColonyOrientationLandscape,
+		AdColonyOrientationAll
+	}
+}
