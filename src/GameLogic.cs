@@ -159,8 +159,10 @@ public class GameLogic : MonoBehaviour
 	{
 		if(istimerStarted && PlayerPrefs.GetInt("modeSelected") == 2)
 		{
-			// The clock counts down toward zero; Abs keeps the display from showing a minus sign.
-			timer -= Time.deltaTime;
+			// The clock counts down and stops at zero; the seconds it runs are kept for the failure
+			// screen.
+			timeSpentInGame += Mathf.Min(Time.deltaTime, timer);
+			timer = Mathf.Max(timer - Time.deltaTime, 0);
 			
 			string minutes = Mathf.Abs(Mathf.Floor(timer / 60)).ToString("00");
 			string seconds = Mathf.Abs(Mathf.Floor(timer % 60)).ToString("00");
@@ -173,7 +175,6 @@ public class GameLogic : MonoBehaviour
 			// repeatedly until the scene changes.
 			if(timer <= 0)
 			{
-				timeSpentInGame += Time.deltaTime;
 				FindObjectOfType<RCCCarControllerV2>().gameObject.GetComponent<RCCCarControllerV2>().enabled = false;
 				StartCoroutine(levelEnded());
 			}
@@ -181,11 +182,13 @@ public class GameLogic : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Loads scene 4 after two seconds; Boundary also calls this in mode 2.
+	/// Stores the time the clock ran and loads scene 4 after two seconds; Boundary also calls this
+	/// in mode 2.
 	/// </summary>
 	public IEnumerator levelEnded()
 	{
 		yield return new WaitForSeconds(2f);
+		PlayerPrefs.SetFloat("timeSpentInGame", timeSpentInGame);
 		Application.LoadLevel(4);
 	}
 }
