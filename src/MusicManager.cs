@@ -27,11 +27,10 @@ public class MusicManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The modulo keeps currentSong within range; it is not advanced here, so the same song
-		// repeats.
+		// Moves on to the next song, wrapping back to the first after the last.
 		if(!GetComponent<AudioSource>().isPlaying)
 		{
-			currentSong = (currentSong)%songs.Length;
+			currentSong = (currentSong + 1)%songs.Length;
 			GetComponent<AudioSource>().clip = songs[currentSong];
 			GetComponent<AudioSource>().Play();
 		}
