@@ -29,9 +29,10 @@ public static class Program
 			}
 			Engine.Step(1f / 30);
 			GameObject scriptManager = GameObject.Find("ScriptManager");
-			if (scriptManager != null && scriptManager.GetComponent<GameLogic>().text_timer.text != shown)
+			string clock = scriptManager == null ? shown : scriptManager.GetComponent<GameLogic>().text_timer.text;
+			if (clock != shown)
 			{
-				shown = scriptManager.GetComponent<GameLogic>().text_timer.text;
+				shown = clock;
 				Console.WriteLine(shown);
 			}
 			GameObject levelFailed = GameObject.Find("LevelFailed");
