@@ -61,17 +61,15 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys everything, kept objects too, and sets time back.
+		/// Destroys everything, kept objects too, by loading level 0 with nothing kept, and sets
+		/// time back.
 		/// </summary>
 		public static void Reset()
 		{
-			foreach (GameObject obj in GameObject.scene.Where(obj => obj.transform.parent == null).ToList())
-			{
-				obj.Remove();
-			}
+			GameObject.scene.ForEach(obj => obj.kept = false);
+			Application.LoadLevel(0);
 			coroutines.Clear();
 			Time.timeScale = 1;
-			Application.loadedLevel = 0;
 		}
 
 		private static bool Running(MonoBehaviour script)

@@ -10,7 +10,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Application
 	{
-		public static int loadedLevel { get; internal set; }
+		public static int loadedLevel { get; private set; }
 
 		public static event Action quitting;
 
