@@ -43,14 +43,15 @@ public class MusicManager : MonoBehaviour {
 	
 	public void pauseMusic()
 	{
-		// Disabling the AudioSource makes isPlaying false, yet Update's Play still does nothing
-		// while it stays disabled.
-		gameObject.GetComponent<AudioSource>().enabled = false;
+		// Pausing keeps the song's place; Update rests until resumeMusic, so it does not move on.
+		gameObject.GetComponent<AudioSource>().Pause();
+		enabled = false;
 	}
 
 	public void resumeMusic()
 	{
-		gameObject.GetComponent<AudioSource>().enabled = true;
+		enabled = true;
+		gameObject.GetComponent<AudioSource>().UnPause();
 	}
 
 	public void changeMusic()

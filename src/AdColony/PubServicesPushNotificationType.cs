@@ -3,7 +3,7 @@ using System;
 namespace AdColony
 {
 	/// <summary>
-	/// Alert has the value 3, the same bits as Badge | Sound combined.
+	/// Bit flags; Badge, Sound and Alert can be combined.
 	/// </summary>
 	[Flags]
 	public enum PubServicesPushNotificationType
@@ -11,6 +11,6 @@ namespace AdColony
 		None = 0,
 		Badge = 1,
 		Sound = 2,
-		Alert = 3
+		Alert = 4
 	}
 }

@@ -25,7 +25,7 @@ namespace UnityEngine
 		internal float played;
 
 		/// <summary>
-		/// False while disabled, after Stop, or once the clip's length has played.
+		/// False while disabled, paused, after Stop, or once the clip's length has played.
 		/// </summary>
 		public bool isPlaying
 		{
@@ -47,6 +47,19 @@ namespace UnityEngine
 		public void Stop()
 		{
 			playing = false;
+		}
+
+		/// <summary>
+		/// Stops the clip where it is; UnPause goes on from there.
+		/// </summary>
+		public void Pause()
+		{
+			playing = false;
+		}
+
+		public void UnPause()
+		{
+			playing = true;
 		}
 	}
 }
