@@ -14,8 +14,7 @@ public class Store : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		int currentCash = PlayerPrefs.GetInt("CurrentCash");
-		myBucksIndicator.text = string.Empty + currentCash;
+		myBucksIndicator.text = PlayerPrefs.GetInt("CurrentCash").ToString();
 	}
 	
 	// Update is called once per frame
@@ -38,7 +37,6 @@ public class Store : MonoBehaviour
 
 	public void updateMyBucks()
 	{
-		int currentCash = PlayerPrefs.GetInt("CurrentCash");
-		myBucksIndicator.text = string.Empty + currentCash;
+		myBucksIndicator.text = PlayerPrefs.GetInt("CurrentCash").ToString();
 	}
 }
