@@ -59,7 +59,7 @@ public class Checkpoint : MonoBehaviour {
 		if(this.gameObject.name == "FinalCheckpoint")
 		{
 		
-			FindObjectOfType<RCCCarControllerV2>().gameObject.GetComponent<RCCCarControllerV2>().KillOrStartEngine(0);
+			FindObjectOfType<RCCCarControllerV2>().KillOrStartEngine(0);
 			StartCoroutine(levelEnded());
 		}
 		else

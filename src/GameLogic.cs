@@ -175,7 +175,7 @@ public class GameLogic : MonoBehaviour
 			// repeatedly until the scene changes.
 			if(timer <= 0)
 			{
-				FindObjectOfType<RCCCarControllerV2>().gameObject.GetComponent<RCCCarControllerV2>().enabled = false;
+				FindObjectOfType<RCCCarControllerV2>().enabled = false;
 				StartCoroutine(levelEnded());
 			}
 		}
