@@ -42,9 +42,7 @@ public class GameLogic : MonoBehaviour
 		string minutes = Mathf.Abs(Mathf.Floor(timer / 60)).ToString("00");
 		string seconds = Mathf.Abs(Mathf.Floor(timer % 60)).ToString("00");
 		
-		string theTime = minutes + ":" + seconds;
-		
-		text_timer.text = theTime;
+		text_timer.text = minutes + ":" + seconds;
 
 		currentLevelStartIndicator = 0;
 		StartCoroutine(showLevelStartIndicators());
@@ -167,9 +165,7 @@ public class GameLogic : MonoBehaviour
 			string minutes = Mathf.Abs(Mathf.Floor(timer / 60)).ToString("00");
 			string seconds = Mathf.Abs(Mathf.Floor(timer % 60)).ToString("00");
 			
-			string theTime = minutes + ":" + seconds;
-			
-			text_timer.text = theTime;
+			text_timer.text = minutes + ":" + seconds;
 			
 			// Runs every frame while timer is at or below zero, so levelEnded is started
 			// repeatedly until the scene changes.
