@@ -48,9 +48,9 @@ public class SelectVehicleManager : MonoBehaviour
 			}
 
 			// Lock keys are one-based: index 0 maps to "car1Locked".
-			int carNameTemp = count + 1;
+			int carNumber = count + 1;
 
-			if(PlayerPrefs.GetInt("car"+carNameTemp+"Locked") == 1)
+			if(PlayerPrefs.GetInt("car"+carNumber+"Locked") == 1)
 			{
 				lockedText.gameObject.SetActive(true);
 				unlockAllButton.gameObject.SetActive(true);
@@ -60,7 +60,7 @@ public class SelectVehicleManager : MonoBehaviour
 			{
 				// A missing key reads as 0, so an unset car counts as unlocked and the key is
 				// written as 0.
-				PlayerPrefs.SetInt("car"+carNameTemp+"Locked",0);
+				PlayerPrefs.SetInt("car"+carNumber+"Locked",0);
 				PlayerPrefs.Save();
 
 				lockedText.gameObject.SetActive(false);
@@ -87,9 +87,9 @@ public class SelectVehicleManager : MonoBehaviour
 				previousArrow.gameObject.SetActive(false);
 			}
 			
-			int carNameTemp = count + 1;
+			int carNumber = count + 1;
 			
-			if(PlayerPrefs.GetInt("car"+carNameTemp+"Locked") == 1)
+			if(PlayerPrefs.GetInt("car"+carNumber+"Locked") == 1)
 			{
 				lockedText.gameObject.SetActive(true);
 				unlockAllButton.gameObject.SetActive(true);
@@ -97,7 +97,7 @@ public class SelectVehicleManager : MonoBehaviour
 			}
 			else
 			{
-				PlayerPrefs.SetInt("car"+carNameTemp+"Locked",0);
+				PlayerPrefs.SetInt("car"+carNumber+"Locked",0);
 				PlayerPrefs.Save();
 
 				lockedText.gameObject.SetActive(false);
