@@ -1,4 +1,4 @@
-// Stand-ins for the AdColony SDK's own types that its interfaces name: empty, since no job calls them.
+// Stand-ins for the AdColony SDK's own types that its interfaces name: empty, since nothing here calls them.
 namespace AdColony
 {
 	/// <summary>
